@@ -25,7 +25,7 @@ class Ctransform : IDisposable
 }
 
 /// <summary>
-/// Reads a picture's format; the OrginialHeight and OrginialWidth fields are never set here.
+/// Reads a picture's format and sets the OrginialHeight and OrginialWidth fields from its size.
 /// </summary>
 class CRetrieveImageInfo : IDisposable
 {
@@ -37,6 +37,8 @@ class CRetrieveImageInfo : IDisposable
     void ReleaseManagedResources() { }
     public int retriveImageInformation(Image orgBitmap)
     {
+        OrginialWidth = orgBitmap.Width;
+        OrginialHeight = orgBitmap.Height;
         Console.WriteLine(orgBitmap.Width);
         Console.WriteLine(orgBitmap.Height);
         // Starts as the RawFormat text, so it holds a value even when the Guid checks below fall
